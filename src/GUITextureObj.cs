@@ -1,0 +1,5 @@
+//named by Button1's unused field ptrImage
+public class GUITextureObj
+{
+}
+//end GUITextureObj
