@@ -9,7 +9,7 @@ public class GUITextObj
 	public Color m_pColor;
 	
 	public void setString(string pText) { m_pText = pText; }
-	public void SetText(string pText) { m_pText = pText; }
+	public void SetText(string pText) { setString(pText); }
 	public void setPos(Vector2 pPos, float pDepth) { m_pPos = pPos; m_pDepth = pDepth; }
 	public void setPos(float pX, float pY) { m_pPos = new Vector2(pX, pY); }
 	
