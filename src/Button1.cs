@@ -70,9 +70,8 @@ public class Button1 : MonoBehaviour
 			int rH=(int)Random.Range(30, 300);
 			ptrInfo.setString( ""+rW+"x"+rH+"" );
 			thisObj.SetRx(rW); thisObj.SetRy(rH);
-			// Integer division: rW=250, rH=150 gives SetScale(25, 1), so any height below 200
-			// yields a y scale of 1.
-			thisObj.SetScale( (int)rW/10, (rH/100) );
+			// Integer division on x only: rW=255, rH=150 gives SetScale(25, 1.5).
+			thisObj.SetScale( (int)rW/10, (rH/100f) );
 		}
 	}
 }

@@ -45,7 +45,7 @@ text NoteDown ""This demo allows users to test rendering performance\nof creatin
 		
 		Player.Touch(640, 230, iPhoneTouchPhase.Began);
 		int[] p = Player.m_pLines[4].Split('"')[1].Split('x').Select(int.Parse).ToArray();
-		Assert.StartsWith($"quad YellowBox ({320 - p[0]/2f}, {230 - p[1]/2f}, {p[0]}, {p[1]}) size {p[0]/10*10}x{p[1]/100*100} ", Line("quad YellowBox"));
+		Assert.StartsWith($"quad YellowBox ({320 - p[0]/2f}, {230 - p[1]/2f}, {p[0]}, {p[1]}) size {p[0]/10*10}x{p[1]} ", Line("quad YellowBox"));
 	}
 	
 	[Fact]
