@@ -62,16 +62,16 @@ public class Button1 : MonoBehaviour
 	{
 		//test for GUI pointer collisions
 		if(thisObj.getRect().ContainsPoint(pTouch.position)){
-			thisObj.setPos( (320),(230) );
+			thisObj.setPos( 320, 230 );
 			thisObj.SetTextureRect( 0,0, 10,100, false );
 			// Random.Range with int arguments excludes the max, so widths are 30..699 and heights
 			// 30..299.
-			int rW=(int)Random.Range(30, 700);
-			int rH=(int)Random.Range(30, 300);
-			ptrInfo.setString( ""+rW+"x"+rH+"" );
+			int rW=Random.Range(30, 700);
+			int rH=Random.Range(30, 300);
+			ptrInfo.setString( rW+"x"+rH );
 			thisObj.SetRx(rW); thisObj.SetRy(rH);
 			// Integer division on x only: rW=255, rH=150 gives SetScale(25, 1.5).
-			thisObj.SetScale( (int)rW/10, (rH/100f) );
+			thisObj.SetScale( rW/10, rH/100f );
 		}
 	}
 }
