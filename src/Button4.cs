@@ -81,9 +81,9 @@ public class Button4 : MonoBehaviour
 	{
 		// Instantaneous rate from one frame's delta, e.g. 0.025 s gives 40; it jitters frame to
 		// frame and is not averaged.
-		float pDelta = 1.0f/Time.deltaTime;
+		float pFPS = 1.0f/Time.deltaTime;
 		//render framerate
-    	GUITextMgr.Instance().getText("NoteDown").SetText("This demo allows users to test rendering performance\nof creating iPhone GUI elements!\nFPS: "+pDelta);
+    	GUITextMgr.Instance().getText("NoteDown").SetText("This demo allows users to test rendering performance\nof creating iPhone GUI elements!\nFPS: "+pFPS);
 	}
 }
 //end Button4
